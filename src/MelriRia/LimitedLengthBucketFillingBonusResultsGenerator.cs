@@ -10,8 +10,8 @@ namespace MelriRia
 
 		public LimitedLengthBucketFillingBonusResultsGenerator() : base()
 		{
-			maxBonusResult = BonusScoreGenerator.MAX_SCORE_MULTIPLYIER;
-			minBonusResult = BonusScoreGenerator.MIN_SCORE_MULTIPLYIER;
+			maxBonusResult = FixedOptionBonusScoreGenerator.MAX_SCORE_MULTIPLYIER;
+			minBonusResult = FixedOptionBonusScoreGenerator.MIN_SCORE_MULTIPLYIER;
 		}
 
 		public List<BonusResultEntry> GenerateBonusResults(int bonusWin, int maxStripLength, int lowestDenominator)

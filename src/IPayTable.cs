@@ -1,0 +1,4 @@
+public interface IPayTable
+{
+	int[][] tableData { get; }
+}

@@ -1,0 +1,5 @@
+public interface IPlayer
+{
+	int getLevel();
+	long getScore();
+}

@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+
+namespace MelriRia.Bonuses
+{
+	/// <summary>
+	/// A card of the card bonus: a touch on its tk2dUIItem reaches onCardTouch while the card is enabled.
+	/// </summary>
+	[RequireComponent(typeof(tk2dUIItem))]
+	public class GameCard : AbstractGameCard
+	{
+		private tk2dUIItem aiu;
+
+		void Start()
+		{
+			aiu = GetComponent<tk2dUIItem>();
+			aiu.OnClick += (OnCardClick);
+		}
+
+		public override void OnCardClick()
+		{
+			onCardTouch(this, EventArgs.Empty);
+		}
+
+		public override void Disable()
+		{
+			aiu.enabled = false;
+		}
+
+		public override void Enable()
+		{
+			aiu.enabled = true;
+		}
+	}
+}

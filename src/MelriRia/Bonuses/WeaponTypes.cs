@@ -1,0 +1,4 @@
+namespace MelriRia.Bonuses
+{
+	public enum WeaponTypes {SWORD, BOW}
+}

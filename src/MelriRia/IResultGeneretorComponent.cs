@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace MelriRia
+{
+	public interface IResultGeneretorComponent
+	{
+		List<BonusResultEntry> generate(int bonusScore);
+	}
+}
