@@ -16,6 +16,7 @@ public class AnalyticsManager
 	public static AnalyticsManager instance;
 	
 	private bool isEditor = false;
+	private bool isReportingFailure = false;
 	private IPlayer player;
 	private static ServerRequest.OnCompletion onCompletion;
 	
@@ -144,11 +145,21 @@ public class AnalyticsManager
 		catch(Exception exception)
 		{
 			// A failed send is logged to Flurry and then reported through the error report path.
-			Dictionary<string,string> ex = new Dictionary<string,string>();
-			ex.Add("message",exception.Message);
-			this.flurryAgent.logEvent("reportEvent crash AnalyticsManager",ex);
-			Debug.LogException(exception);
-			this.report(exception,false);
+			// A send that fails while that report is made is not reported again.
+			if (isReportingFailure) return;
+			isReportingFailure = true;
+			try
+			{
+				Dictionary<string,string> ex = new Dictionary<string,string>();
+				ex.Add("message",exception.Message);
+				this.flurryAgent.logEvent("reportEvent crash AnalyticsManager",ex);
+				Debug.LogException(exception);
+				this.report(exception,false);
+			}
+			finally
+			{
+				isReportingFailure = false;
+			}
 		}
 	}
 	

@@ -94,9 +94,6 @@ public class ReelSystem
 			obj.transform.parent = r.transform;
 			symbol.createRandomSymbol();
 			r.stripList.Add(symbol);
-			r.stripList.Add(symbol);
-			r.stripList.Add(symbol);
-			r.stripList.Add(symbol);
 
 			// Each added symbol shifts every Symbol under the reel up one symbol height and takes
 			// positionToAdd.
