@@ -6,9 +6,9 @@ public class FixedOptionBonusScoreGenerator
 	private int[] secondSelection;
 	private FixedOptionBonusType type;
 	
-	public FixedOptionBonusScoreGenerator(FixedOptionBonusType fobgtype)
+	public FixedOptionBonusScoreGenerator(FixedOptionBonusType bonusType)
 	{
-		type = fobgtype;
+		type = bonusType;
 		
 		switch (type)
 		{

@@ -93,9 +93,9 @@ public class LevelComponent : MonoBehaviour
 	/// </summary>
 	public static bool hasBetUnlock(int level)
 	{
-		SortedDictionary<int, int> compleDictionary = getCompleteBetUnlockDictionary();
+		SortedDictionary<int, int> completeDictionary = getCompleteBetUnlockDictionary();
 
-		return compleDictionary.ContainsKey(level);
+		return completeDictionary.ContainsKey(level);
 	}
 
 	/// <summary>
@@ -104,7 +104,7 @@ public class LevelComponent : MonoBehaviour
 	/// </summary>
 	public static SortedDictionary<int, int> getCompleteBetUnlockDictionary()
 	{
-		SortedDictionary<int, int> compleDictionary = new SortedDictionary<int, int>
+		SortedDictionary<int, int> completeDictionary = new SortedDictionary<int, int>
 		{
 			{ 1, 1 },
 			{ 2, 5 },
@@ -124,18 +124,18 @@ public class LevelComponent : MonoBehaviour
 			{ 200, 500000 }
 		};
 				
-		return compleDictionary;
+		return completeDictionary;
 	}
 	
 	public static List<int> getBetsUnlockedForLevel(int level)
 	{
-		SortedDictionary<int, int> compleDictionary = getCompleteBetUnlockDictionary();
+		SortedDictionary<int, int> completeDictionary = getCompleteBetUnlockDictionary();
 		
 		List<int> unlockedBets = new List<int>();
 		
 		// SortedDictionary enumerates keys in ascending order, so break stops at the first locked
 		// level. For example, level 8 gives 1, 5, 10, 20, 50 and 100.
-		foreach(KeyValuePair<int, int> pair in compleDictionary)
+		foreach(KeyValuePair<int, int> pair in completeDictionary)
 		{
 			if (pair.Key <= level)
 			{

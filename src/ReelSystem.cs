@@ -32,11 +32,11 @@ public class ReelSystem
 	{
 		// Reels are gathered once, at the first Instance() call; reels created later are not
 		// included.
-		Reel[] f = (Reel[])UnityEngine.Object.FindObjectsOfType(typeof(Reel));
+		Reel[] foundReels = (Reel[])UnityEngine.Object.FindObjectsOfType(typeof(Reel));
 		
-		for (int i = 0; i < f.Length; i++)
+		for (int i = 0; i < foundReels.Length; i++)
 		{
-			reelsList.Add(f[i]);
+			reelsList.Add(foundReels[i]);
 		}
 
 		// One counter per strip, for five reels.

@@ -116,14 +116,14 @@ namespace MelriRia
 			bonusWin -= minBonusResult;
 			int bonusRange = maxBonusResult - minBonusResult;
 
-			int sumOfBucketRIs = 0;
+			int sumOfBucketRatios = 0;
 			for (int i = 0; i < bucketRangeRatios.Count; i++)
 			{
-				sumOfBucketRIs += bucketRangeRatios[i];
+				sumOfBucketRatios += bucketRangeRatios[i];
 			}
 
 			// Integer division means the leftover of the range falls into the last bucket.
-			int bucketWidth = bonusRange / sumOfBucketRIs;
+			int bucketWidth = bonusRange / sumOfBucketRatios;
 			int start = 0;
 			int end;
 

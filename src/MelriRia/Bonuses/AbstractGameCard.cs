@@ -29,7 +29,7 @@ namespace MelriRia.Bonuses
 
         } //displayReset
 
-        public virtual void Display(CardData treasureData, Sprite sprite, Action onAnimationEnd)
+        public virtual void Display(CardData cardData, Sprite sprite, Action onAnimationEnd)
         {
 
         } //Display

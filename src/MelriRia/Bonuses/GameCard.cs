@@ -9,12 +9,12 @@ namespace MelriRia.Bonuses
 	[RequireComponent(typeof(tk2dUIItem))]
 	public class GameCard : AbstractGameCard
 	{
-		private tk2dUIItem aiu;
+		private tk2dUIItem uiItem;
 
 		void Start()
 		{
-			aiu = GetComponent<tk2dUIItem>();
-			aiu.OnClick += (OnCardClick);
+			uiItem = GetComponent<tk2dUIItem>();
+			uiItem.OnClick += OnCardClick;
 		}
 
 		public override void OnCardClick()
@@ -24,12 +24,12 @@ namespace MelriRia.Bonuses
 
 		public override void Disable()
 		{
-			aiu.enabled = false;
+			uiItem.enabled = false;
 		}
 
 		public override void Enable()
 		{
-			aiu.enabled = true;
+			uiItem.enabled = true;
 		}
 	}
 }

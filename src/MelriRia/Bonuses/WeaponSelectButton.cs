@@ -6,14 +6,14 @@ namespace MelriRia.Bonuses
 	[RequireComponent(typeof(tk2dUIItem))]
 	public class WeaponSelectButton : MonoBehaviour {
 		public WeaponTypes buttonWeapon;
-		private tk2dUIItem aiu;
+		private tk2dUIItem uiItem;
 
 		public Action<WeaponTypes, GameObject> onWeaponSelect;
 
         void Start()
 		{
-			aiu = GetComponent<tk2dUIItem>();
-			aiu.OnClick += (onClick);
+			uiItem = GetComponent<tk2dUIItem>();
+			uiItem.OnClick += onClick;
 		}
 
 		void onClick()
@@ -23,14 +23,14 @@ namespace MelriRia.Bonuses
 		}
 
 		/// <summary>
-		/// Valid only after Start assigns aiu.
+		/// Valid only after Start assigns uiItem.
 		/// </summary>
 		public void Disable () {
-            aiu.enabled = false;
+            uiItem.enabled = false;
 		}
 
 		public void Enable () {
-			aiu.enabled = true;
+			uiItem.enabled = true;
 		}
 	}
 }
