@@ -18,7 +18,6 @@ public class AnalyticsManager
 	private bool isEditor = false;
 	private bool isReportingFailure = false;
 	private IPlayer player;
-	private static ServerRequest.OnCompletion onCompletion;
 	
 	
 	//Methods
@@ -136,10 +135,8 @@ public class AnalyticsManager
 				{
 					serverRequest.addField(key,parameters[key]);
 				}
-				// One empty completion delegate is created on first use and shared by every
-				// request.
-				serverRequest.sendRequest("reportevent.php",onCompletion ?? (onCompletion = delegate(WWW res) {
-				}));
+				serverRequest.sendRequest("reportevent.php",delegate(WWW res) {
+				});
 			}
 		}
 		catch(Exception exception)

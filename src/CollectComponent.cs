@@ -91,10 +91,9 @@ public class CollectComponent : MonoBehaviour
 	
 	public DateTime makeNextCollectDate()
 	{
-		DateTime aux = DateTime.Now;
 		// The interval is rounded to whole minutes. For example, 2.5 hours is 150 minutes, and
 		// 0.01 hours is 0.6, which rounds to 1 minute.
-		return aux.AddMinutes((int)Math.Round(getCollectInterval() *60));
+		return DateTime.Now.AddMinutes((int)Math.Round(getCollectInterval() *60));
 	}
 
 	/// <summary>

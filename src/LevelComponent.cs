@@ -64,12 +64,9 @@ public class LevelComponent : MonoBehaviour
             return baseBonusAmount + (level * bonusForLevel);
 
         double neededScore = getLevelUpNeededScore(level);
-        double divider = roundTo;
-        double bonus = neededScore / divider;
+        double bonus = neededScore / roundTo;
         bonus = Math.Floor(bonus / 50) * 50;
-        int returnValue = Convert.ToInt32(bonus);
-
-        return returnValue;
+        return Convert.ToInt32(bonus);
 	}
 
 	public static int getMaxBetForLevel(int level)
@@ -77,15 +74,13 @@ public class LevelComponent : MonoBehaviour
 		List<int> bets = getBetsUnlockedForLevel(level);
 		// A level below 1 unlocks nothing, and indexing the empty list throws
 		// ArgumentOutOfRangeException.
-		int maxBet = bets[bets.Count - 1];
-		return maxBet;
+		return bets[bets.Count - 1];
 	}
 
 	public static int getMaxBetIndexForLevel(int level)
 	{
 		List<int> bets = getBetsUnlockedForLevel(level);
-		int maxBet = bets.Count - 1;
-		return maxBet;
+		return bets.Count - 1;
 	}
 	
 	/// <summary>

@@ -21,6 +21,6 @@ public class NotificationManager
 	/// </summary>
 	public static void SendNotification(string title, string message, long delay)
 	{
-		int id = ELANManager.SendNotification(title, message, delay);
+		ELANManager.SendNotification(title, message, delay);
 	}
 }

@@ -103,13 +103,11 @@ public class Player : IPlayer
 		
 		double neededScore = LevelComponent.getLevelUpNeededScore(currentLevel);
 
-		double needScore = neededScore;
-
 		// Gains at most one level per call, even if the score covers several.
-		if (needScore <= getScore())
+		if (neededScore <= getScore())
 		{
 			//While we are calculating the next level's needed score, we need to have substracted the needed score
-			data.score = (int) Math.Max(0, getScore() - needScore);
+			data.score = (int) Math.Max(0, getScore() - neededScore);
 			
 			// addLevel saves, which also persists the score set above.
 			addLevel(1);

@@ -32,7 +32,7 @@ namespace MelriRia
 				resultsGenerator = (FixedLengthBonusResultGenerator)BonusResultsGeneratorFactory.GetResultsGenerator(BonusResultsGeneratorFactory.BonusResultsGeneratorType.FixedLength);
 			}
 			
-			return resultsGenerator.GenerateBonusResults(bonusScore,stripLength,possibleItemResults);;
+			return resultsGenerator.GenerateBonusResults(bonusScore,stripLength,possibleItemResults);
 		}
 	}
 }
